@@ -1,0 +1,8 @@
+namespace Archives.Website.Admin
+{
+    public partial class CustomerView
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,9 @@
+namespace Archives.Website.Admin
+{
+    public partial class OperatorList
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.Repeater rpDataItem;
+        protected global::Wuqi.Webdiyer.AspNetPager pager;
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+using Archives.Entity;
+using Archives.BLL;
+using Common.Data;
+
+namespace Archives.Website.Manage
+{
+    public partial class ArchiveList : BasePageManage
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+            {
+                LoadData();
+            }
+        }
+
+        private void LoadData()
+        {
+            PagingParam pager = new PagingParam();
+            pager.PageIndex = this.pager.CurrentPageIndex;
+            pager.PageSize = this.pager.PageSize;
+
+            Archive search = new Archive();
+            search.IsDelete = (int)ArchiveStatus.No;
+            this.rpDataItem.DataSource = BizBase<ArchiveBLL>.Instance.SearchList(search, pager);
+            this.rpDataItem.DataBind();
+            this.pager.RecordCount = pager.RecordCount;
+        }
+
+        protected void pager_PageChanged(object sender, EventArgs e)
+        {
+            LoadData();
+        }
+
+        [System.Web.Services.WebMethod]
+        public static bool UpdateStatus(int id)
+        {
+            bool flag = false;
+            if (id > 0)
+            {
+                Archive entity = BizBase<ArchiveBLL>.Instance.GetByID(id);
+                entity.IsDelete = (int)ArchiveStatus.Yes;
+                flag = BizBase<ArchiveBLL>.Instance.Save(entity);
+            }
+            return flag;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Archives.Website.Manage
+{
+    public partial class ArchiveView
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

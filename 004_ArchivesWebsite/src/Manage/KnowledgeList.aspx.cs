@@ -1,0 +1,53 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+using Archives.BLL;
+using Archives.Entity;
+using Common.Data;
+
+namespace Archives.Website.Manage
+{
+    public partial class KnowledgeList : BasePageManage
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+            {
+                LoadData();
+            }
+        }
+
+        private void LoadData()
+        {
+            PagingParam pager = new PagingParam();
+            pager.PageIndex = this.pager.CurrentPageIndex;
+            pager.PageSize = this.pager.PageSize;
+
+              KnowledgeBase search = new KnowledgeBase();
+              search.Status = (int)KnoeledgeStatus.Normal;
+              this.rpDataItem.DataSource = BizBase<KnowledgeBaseBLL>.Instance.SearchList(search, pager);
+            this.rpDataItem.DataBind();
+            this.pager.RecordCount = pager.RecordCount;
+        }
+
+        protected void pager_PageChanged(object sender, EventArgs e)
+        {
+            LoadData();
+        }
+
+        [System.Web.Services.WebMethod]
+        public static bool UpdateStatus(int id)
+        {
+            bool flag = false;
+            if (id > 0)
+            {
+                KnowledgeBase entity = BizBase<KnowledgeBaseBLL>.Instance.GetByID(id);
+                entity.Status = (int)KnoeledgeStatus.Delete;
+                flag = BizBase<KnowledgeBaseBLL>.Instance.Save(entity);
+            }
+            return flag;
+        }
+    }
+}

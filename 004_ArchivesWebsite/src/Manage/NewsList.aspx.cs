@@ -1,0 +1,54 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+using Archives.BLL;
+using Archives.Entity;
+using Common.Data;
+
+namespace Archives.Website.Manage
+{
+    public partial class NewsList : BasePageManage
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+            {
+                LoadData();
+            }
+        }
+
+        private void LoadData()
+        {
+            PagingParam pager = new PagingParam();
+            pager.PageIndex = this.pager.CurrentPageIndex;
+            pager.PageSize = this.pager.PageSize;
+
+              News search = new News();
+              search.Status = (int)NewsStatus.Normal;
+              search.NewsType = -1;
+              this.rpDataItem.DataSource = BizBase<NewsBLL>.Instance.SearchList(search, pager);
+            this.rpDataItem.DataBind();
+            this.pager.RecordCount = pager.RecordCount;
+        }
+
+        protected void pager_PageChanged(object sender, EventArgs e)
+        {
+            LoadData();
+        }
+
+        [System.Web.Services.WebMethod]
+        public static bool UpdateStatus(int id)
+        {
+            bool flag = false;
+            if (id > 0)
+            {
+                News entity = BizBase<NewsBLL>.Instance.GetByID(id);
+                entity.Status = (int)NewsStatus.Delete;
+                flag = BizBase<NewsBLL>.Instance.Save(entity);
+            }
+            return flag;
+        }
+    }
+}

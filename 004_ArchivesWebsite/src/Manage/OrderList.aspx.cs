@@ -1,0 +1,59 @@
+using Archives.BLL;
+using Archives.Entity;
+using System;
+using System.Data;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using Common.Data;
+
+namespace Archives.Website.Manage
+{
+    public partial class OrderList : BasePageManage
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+            {
+                LoadData();
+            }
+        }
+
+        private void LoadData()
+        {
+            PagingParam param = new PagingParam();
+            param.PageIndex = this.pager.CurrentPageIndex;
+            param.PageSize = this.pager.PageSize;
+            OrderApply entity = new OrderApply();
+            this.rpDataItem.DataSource = BizBase<OrderApplyBLL>.Instance.SearchList(entity, param);
+            this.rpDataItem.DataBind();
+            this.pager.RecordCount = param.RecordCount;
+        }
+
+        protected void pager_PageChanged(object sender, EventArgs e)
+        {
+            LoadData();
+        }
+        protected string GetSoftwareVersion(string orderType)
+        {
+            return BizBase<FormatCom>.Instance.GetSoftwareVersion(orderType);
+        }
+        /// <summary>
+        /// 标记为已处理
+        /// </summary>
+        [System.Web.Services.WebMethod]
+        public static bool UpdateStatus(int id)
+        {
+            bool result = false;
+            if (id > 0)
+            {
+                OrderApply entity = BizBase<OrderApplyBLL>.Instance.GetByID(id);
+                entity.IsHandle = 1;
+                entity.HandleTime = DateTime.Now;
+                result = BizBase<OrderApplyBLL>.Instance.Save(entity);
+            }
+            return result;
+        }
+    }
+}

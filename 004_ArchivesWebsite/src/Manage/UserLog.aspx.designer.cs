@@ -1,0 +1,10 @@
+namespace Archives.Website.Manage
+{
+    public partial class UserLog
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.Repeater rpDataItem;
+        protected global::Wuqi.Webdiyer.AspNetPager pager;
+    }
+}

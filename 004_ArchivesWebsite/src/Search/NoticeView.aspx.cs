@@ -1,0 +1,46 @@
+using Archives.BLL;
+using Archives.Entity;
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+
+namespace Archives.Website.Search
+{
+    public partial class NoticeView : BasePageSearch
+    {
+        protected Archives.Entity.Notice DataEntity = new Notice();
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+                LoadData();
+        }
+
+        private int UID
+        {
+            get
+            {
+                int id = 0;
+                if (!string.IsNullOrEmpty(Request.QueryString["id"]))
+                {
+                    int.TryParse(Request.QueryString["id"], out id);
+                }
+                return id;
+            }
+        }
+
+        private void LoadData()
+        {
+            if (UID > 0)
+            {
+                DataEntity = BizBase<NoticeBLL>.Instance.GetByID(UID);
+            }
+            else
+            {
+                Common.Util.Globals.Alert(this.Page, "ParameterError", "参数有误！", true, "NoticeList.aspx", true);
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Archives.Website.Search
+{
+    public partial class VerifyCode
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}
