@@ -32,7 +32,7 @@ namespace Archives.DAL
                         context.Notices.Attach(entity);
 
                         // The full entity is written as Modified, overwriting every stored column.
-                        context.Entry(entity).State = System.Data.EntityState.Modified;
+                        context.Entry(entity).State = System.Data.Entity.EntityState.Modified;
                     }
                     else//insert
                     {
@@ -69,7 +69,7 @@ namespace Archives.DAL
                     return status;
                 }
 
-                context.Entry(itemDelete).State = System.Data.EntityState.Deleted;
+                context.Entry(itemDelete).State = System.Data.Entity.EntityState.Deleted;
 
                 context.SaveChanges();
 

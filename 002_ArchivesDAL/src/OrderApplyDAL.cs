@@ -22,7 +22,7 @@ namespace Archives.DAL
                     else
                     {
                         ctx.OrderApplies.Attach(entity);
-                        ctx.Entry(entity).State = System.Data.EntityState.Modified;
+                        ctx.Entry(entity).State = System.Data.Entity.EntityState.Modified;
                     }
 
                     ctx.SaveChanges();
@@ -44,7 +44,7 @@ namespace Archives.DAL
             using (ArchivesDataContext ctx = new ArchivesDataContext())
             {
                 OrderApply entity = ctx.OrderApplies.Where(p => p.ID == id).FirstOrDefault();
-                ctx.Entry(entity).State = System.Data.EntityState.Deleted;
+                ctx.Entry(entity).State = System.Data.Entity.EntityState.Deleted;
 
                 ctx.SaveChanges();
                 result = true;

@@ -35,7 +35,7 @@ namespace Archives.DAL
 
                         // Marking Modified makes every mapped column update, so fields left unset
                         // on the entity overwrite stored values.
-                        context.Entry(entity).State = System.Data.EntityState.Modified;
+                        context.Entry(entity).State = System.Data.Entity.EntityState.Modified;
                     }
                     else//insert
                     {
@@ -73,7 +73,7 @@ namespace Archives.DAL
                     return status;
                 }
 
-                context.Entry(itemDelete).State = System.Data.EntityState.Deleted;
+                context.Entry(itemDelete).State = System.Data.Entity.EntityState.Deleted;
 
                 context.SaveChanges();
 

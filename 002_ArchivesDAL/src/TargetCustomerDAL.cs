@@ -35,7 +35,7 @@ namespace Archives.DAL
 
                         // Modified state writes all columns, so the entity must carry every field,
                         // not only the changed ones.
-                        context.Entry(entity).State = System.Data.EntityState.Modified;
+                        context.Entry(entity).State = System.Data.Entity.EntityState.Modified;
                     }
                     else//insert
                     {
@@ -73,7 +73,7 @@ namespace Archives.DAL
                     return status;
                 }
 
-                context.Entry(itemDelete).State = System.Data.EntityState.Deleted;
+                context.Entry(itemDelete).State = System.Data.Entity.EntityState.Deleted;
 
                 context.SaveChanges();
 

@@ -15,15 +15,15 @@ namespace Archives.Website
         /// <summary>
         /// 文章详情
         /// </summary>
-        protected News EntityData = new News();
+        protected Archives.Entity.News EntityData = new Archives.Entity.News();
         /// <summary>
         /// 栏目文章列表
         /// </summary>
-        protected List<News> ClassNews = null;
+        protected List<Archives.Entity.News> ClassNews = null;
         /// <summary>
         /// 随机文章列表
         /// </summary>
-        protected List<News> RandomNews = null;
+        protected List<Archives.Entity.News> RandomNews = null;
 
         private int UID
         {
@@ -50,7 +50,7 @@ namespace Archives.Website
         {
             if (this.UID > 0)
             {
-                News entity= BizBase<NewsBLL>.Instance.GetCacheByID(this.UID);
+                Archives.Entity.News entity= BizBase<NewsBLL>.Instance.GetCacheByID(this.UID);
                 if (entity != null && entity.ID > 0)
                 {
                     this.EntityData = entity;

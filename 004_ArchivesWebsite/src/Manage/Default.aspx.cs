@@ -47,7 +47,7 @@ namespace Archives.Website.Manage
 
         private void SaveUserLog(int userId)
         {
-            Archives.Entity.UserLog entity = new UserLog();
+            Archives.Entity.UserLog entity = new Archives.Entity.UserLog();
             entity.UserId = userId;
             entity.LogType = 3;
             entity.PlatformId = 1;

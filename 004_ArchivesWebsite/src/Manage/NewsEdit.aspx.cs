@@ -10,7 +10,7 @@ namespace Archives.Website.Manage
 {
     public partial class NewsEdit : BasePageManage
     {
-        static News DataEntity = new News();
+        static Archives.Entity.News DataEntity = new Archives.Entity.News();
 
         private int UID
         {

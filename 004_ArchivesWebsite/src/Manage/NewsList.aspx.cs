@@ -25,7 +25,7 @@ namespace Archives.Website.Manage
             pager.PageIndex = this.pager.CurrentPageIndex;
             pager.PageSize = this.pager.PageSize;
 
-              News search = new News();
+              Archives.Entity.News search = new Archives.Entity.News();
               search.Status = (int)NewsStatus.Normal;
               search.NewsType = -1;
               this.rpDataItem.DataSource = BizBase<NewsBLL>.Instance.SearchList(search, pager);
@@ -44,7 +44,7 @@ namespace Archives.Website.Manage
             bool flag = false;
             if (id > 0)
             {
-                News entity = BizBase<NewsBLL>.Instance.GetByID(id);
+                Archives.Entity.News entity = BizBase<NewsBLL>.Instance.GetByID(id);
                 entity.Status = (int)NewsStatus.Delete;
                 flag = BizBase<NewsBLL>.Instance.Save(entity);
             }
