@@ -48,7 +48,7 @@ namespace Archives.Website.Manage
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
             if (DataEntity != null)
-                DataEntity.LoginPassword = Common.Util.Globals.MD5Encrypt("YOUR_PASSWORD_SALT" + this.LoginPassword.Value.Trim());
+                DataEntity.LoginPassword = Common.Util.Globals.MD5Encrypt("shigongjindu" + this.LoginPassword.Value.Trim());
             if (DataEntity != null && DataEntity.ID > 0 && BizBase<OperatorBLL>.Instance.Save(DataEntity))
             {
                 Common.Util.Globals.Alert(this.Page, "UpdateSucess", "修改成功！", true, "OperatorList.aspx", true);

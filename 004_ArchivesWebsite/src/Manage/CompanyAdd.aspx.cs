@@ -67,7 +67,7 @@ namespace Archives.Website.Manage
             OperatorEntity.CompanyId = CompanyEntity.ID;
             OperatorEntity.UserName = CompanyEntity.ContactName;
             OperatorEntity.LoginAccount = CompanyEntity.CompanyCode;
-            OperatorEntity.LoginPassword = Common.Util.Globals.MD5Encrypt("YOUR_PASSWORD_SALT" + this.LoginPassword.Value.Trim());
+            OperatorEntity.LoginPassword = Common.Util.Globals.MD5Encrypt("shigongjindu" + this.LoginPassword.Value.Trim());
             OperatorEntity.IsManager = 1;
             OperatorEntity.TelPhone = CompanyEntity.CellPhone;
             OperatorEntity.Position = string.Empty;

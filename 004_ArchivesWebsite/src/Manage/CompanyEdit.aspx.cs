@@ -59,7 +59,7 @@ namespace Archives.Website.Manage
             }
             else
             {
-                Common.Util.Globals.Alert(this.Page, "ParameterError", "参数有误！", true, "CustomerList.aspx", true);
+                Common.Util.Globals.Alert(this.Page, "ParameterError", "参数有误！", true, "CompanyList.aspx", true);
             }
         }
 

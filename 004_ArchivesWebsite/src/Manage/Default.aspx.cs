@@ -23,7 +23,7 @@ namespace Archives.Website.Manage
                
                 string userName = txtUserName.Value.Trim();
                 string pwd = Globals.MD5Encrypt("shigongjindu" + txtPassword.Value.Trim());
-                if (userName.ToLower() == "lisi" && pwd=="MANAGE_PASSWORD_HASH_PLACEHOLDER")
+                if (userName.ToLower() == "lisi" && pwd=="DAC2A28954856938096CBE508153C0E4")
                 {
                     Operator userEntity = new Operator();
                     userEntity.ID = 1;
