@@ -36,6 +36,10 @@ http {
     location / {
       root $SITE;
       rewrite ^(.*)/\$ \$1/Default.aspx;
+      # 代码跳转到 /admin/、/manage/、/search/，目录却是 Admin、Manage、Search
+      rewrite (?i)^/admin/(.*)\$ /Admin/\$1 break;
+      rewrite (?i)^/manage/(.*)\$ /Manage/\$1 break;
+      rewrite (?i)^/search/(.*)\$ /Search/\$1 break;
       fastcgi_pass 127.0.0.1:$FCGI_PORT;
       include /etc/nginx/fastcgi_params;
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;

@@ -68,7 +68,7 @@ namespace Archives.Website.Admin
                     Common.Util.Globals.Alert(this.Page, "ParameterError", "您没有操作权限！", true, "ArchiveList.aspx", true);
                     return;
                 }
-                this.ProgressType.SelectedItem.Text = DataEntity.ProgressType;
+                this.ProgressType.SelectedIndex = this.ProgressType.Items.IndexOf(this.ProgressType.Items.FindByText(DataEntity.ProgressType));
                 this.ArchiveTitle.Value = DataEntity.Title;
                 this.content.Value = DataEntity.Desciption;
             }

@@ -98,8 +98,8 @@ namespace Archives.Website.Admin
             DateTime finishstarttime = DateTime.Now;
             DateTime.TryParse(this.StartTime.Value, out builddatetime);
             DateTime.TryParse(this.EndTime.Value, out finishstarttime);
-            entity.StartTime = builddatetime;
-            entity.EndTime = finishstarttime;
+            entity.StartTime = string.IsNullOrEmpty(this.StartTime.Value) ? (DateTime?)null : builddatetime;
+            entity.EndTime = string.IsNullOrEmpty(this.EndTime.Value) ? (DateTime?)null : finishstarttime;
             entity.ConstructionStatus = int.Parse(this.ConstructionStatus.SelectedValue);
             entity.Remark = this.Remark.Value;
             bool isSave = BizBase<CustomerBLL>.Instance.Save(entity);

@@ -6,10 +6,12 @@
 <form id="form1" runat="server">
 <p><a href="Index.aspx">返回首页</a></p>
 <h1>档案详情</h1>
+<% if (DataEntity != null) { %>
 <p>施工阶段：<%= Server.HtmlEncode(DataEntity.ProgressType) %></p>
 <p>标题：<%= Server.HtmlEncode(DataEntity.Title) %></p>
 <p>内容：<%= DataEntity.Desciption %></p>
 <p>上传时间：<%= DataEntity.CreateTime.ToString("yyyy-MM-dd HH:mm") %></p>
+<% } %>
 </form>
 </body>
 </html>

@@ -6,6 +6,7 @@
 <form id="form1" runat="server">
 <p><a href="Index.aspx">返回首页</a></p>
 <h1>公司详情</h1>
+<% if (DataEntity != null) { %>
 <p>公司名称：<%= Server.HtmlEncode(DataEntity.CompanyName) %></p>
 <p>公司编码：<%= Server.HtmlEncode(DataEntity.CompanyCode) %></p>
 <p>公司地址：<%= Server.HtmlEncode(DataEntity.CompanyAddress) %></p>
@@ -23,6 +24,7 @@
 <p>业主数量：<%= DataEntity.CustomerCount %></p>
 <p>档案数量：<%= DataEntity.ArchiveCount %></p>
 <p><a href="CompanyEdit.aspx?id=<%= DataEntity.ID %>">编辑</a></p>
+<% } %>
 </form>
 </body>
 </html>

@@ -6,6 +6,7 @@
 <form id="form1" runat="server">
 <p><a href="Index.aspx">返回首页</a></p>
 <h1>业主详情</h1>
+<% if (CustomerEntity != null) { %>
 <p>姓名：<%= Server.HtmlEncode(CustomerEntity.CustomerName) %></p>
 <p>业主编码：<%= Server.HtmlEncode(CustomerEntity.CustomerCode) %></p>
 <p>手机：<%= Server.HtmlEncode(CustomerEntity.CellPhone) %></p>
@@ -21,6 +22,7 @@
 <p>完工时间：<%= GetDateTimeStr(CustomerEntity.EndTime.ToString()) %></p>
 <p>装修进度：<%= GetConstructionStatus(CustomerEntity.ConstructionStatus) %></p>
 <p>备注：<%= Server.HtmlEncode(CustomerEntity.Remark) %></p>
+<% } %>
 </form>
 </body>
 </html>

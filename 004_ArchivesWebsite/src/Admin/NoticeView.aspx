@@ -1,0 +1,16 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="NoticeView.aspx.cs" Inherits="Archives.Website.Admin.NoticeView" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server"><meta charset="utf-8" /><title>公告详情</title></head>
+<body>
+<form id="form1" runat="server">
+<p><a href="Index.aspx">返回首页</a></p>
+<h1>公告详情</h1>
+<% if (DataEntity != null) { %>
+<h2><%= Server.HtmlEncode(DataEntity.Title) %></h2>
+<p><%= DataEntity.CreateTime.ToString("yyyy-MM-dd HH:mm") %></p>
+<div><%= DataEntity.NewsContent %></div>
+<% } %>
+</form>
+</body>
+</html>
