@@ -52,7 +52,7 @@ nginx -c "$RUN/nginx.conf" > "$RUN/nginx.out" 2>&1 &
 echo $! > "$RUN/nginx.pid"
 
 for i in $(seq 1 120); do
-  if curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$PORT/Default.aspx" | grep -q 200; then
+  if curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$PORT/Apply.aspx" | grep -q 200; then
     echo "网站已启动：http://127.0.0.1:$PORT/"
     exit 0
   fi

@@ -60,6 +60,9 @@ namespace Archives.Tests
                 manage.Submit("/manage/NewsAdd.aspx", "NewsType", "2", "NoticeTitle", "新闻" + i, "content", "正文" + i,
                     "PublishDate", new DateTime(2026, 1, i).ToString("yyyy-MM-dd"));
             }
+            // 首页与新闻列表缓存 60 分钟：先载入，之后各测试看到的都是这 12 条
+            new Browser().Get("/");
+            new Browser().Get("/News.aspx");
         }
 
         public string SmsLog
@@ -105,11 +108,22 @@ namespace Archives.Tests
             return Html = response.Content.ReadAsStringAsync().Result;
         }
 
-        /// <summary>Posts the form of the page last read (or of path, read first when another page is open).</summary>
+        /// <summary>Posts the form of the page last read as a browser does (its inputs, textareas and selections), with the given fields.</summary>
         public string Post(string path, params string[] fields)
         {
-            var form = Regex.Matches(Html ?? "", "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\"")
-                .Cast<Match>().ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+            var form = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(Html, "<input ([^>]*)>"))
+            {
+                var a = Regex.Matches(input.Groups[1].Value, "(\\w+)=\"([^\"]*)\"").Cast<Match>().ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+                if (a.ContainsKey("name") && (!a.ContainsKey("type") || a["type"] != "submit")) form[a["name"]] = a.ContainsKey("value") ? a["value"] : "";
+            }
+            foreach (Match area in Regex.Matches(Html, "<textarea name=\"([^\"]+)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+                form[area.Groups[1].Value] = WebUtility.HtmlDecode(area.Groups[2].Value.TrimStart('\r', '\n'));
+            foreach (Match select in Regex.Matches(Html, "<select name=\"([^\"]+)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+            {
+                var option = Regex.Match(select.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
+                form[select.Groups[1].Value] = (option.Success ? option : Regex.Match(select.Groups[2].Value, "value=\"([^\"]*)\"")).Groups[1].Value;
+            }
             for (int i = 0; i < fields.Length; i += 2) form[fields[i]] = fields[i + 1];
             var response = client.PostAsync(SiteFixture.Base + path, new FormUrlEncodedContent(form)).Result;
             Url = response.RequestMessage.RequestUri.AbsolutePath;
@@ -177,6 +191,20 @@ namespace Archives.Tests
                 "HouseArea", "90", "ConstructionStatus", "3", "IsReceiveSMS", "1");
             Get("/admin/CustomerList.aspx");
             return Ids("CustomerView.aspx")[0];
+        }
+
+        public List<string> Column(int index)
+        {
+            return Regex.Matches(Html, "<tr>(?:<td>.*?</td>){" + index + "}<td>(.*?)</td>").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+        }
+
+        /// <summary>A company, its first operator logged in at /admin/, and one homeowner; returns the operator's browser.</summary>
+        public static Browser CompanyWithHomeowner(string code, string phone, out string customerId, int archives = 5, int sms = 5)
+        {
+            NewCompany(code, archives: archives, sms: sms);
+            var admin = Admin(code);
+            customerId = admin.AddCustomer(phone);
+            return admin;
         }
 
         public string AddArchive(string customerId, string title, bool sms = false)
