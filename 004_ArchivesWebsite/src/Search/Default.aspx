@@ -13,7 +13,7 @@
 function checkVerifyCode() {
     var code = document.getElementById('txtVerifyCode').value;
     if (!pageMethod('Default.aspx/CheckVerifyCode', { code: code })) {
-        alert('验证码错误！');
+        alert("验证码错误！");
         return false;
     }
     return true;
