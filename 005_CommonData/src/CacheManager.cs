@@ -33,8 +33,7 @@ namespace Common.Cache
         {
             lock (_items)
             {
-                KeyValuePair<DateTime, object> item;
-                return IsExist(key) && _items.TryGetValue(key, out item) ? item.Value : null;
+                return IsExist(key) ? _items[key].Value : null;
             }
         }
 

@@ -54,13 +54,7 @@ namespace Common.Util
         /// </summary>
         public static string GetIP()
         {
-            HttpRequest request = HttpContext.Current.Request;
-            string ip = request.ServerVariables["HTTP_X_FORWARDED_FOR"];
-            if (string.IsNullOrEmpty(ip))
-            {
-                ip = request.UserHostAddress;
-            }
-            return ip;
+            return HttpContext.Current.Request.UserHostAddress;
         }
     }
 }
