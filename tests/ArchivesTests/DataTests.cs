@@ -109,6 +109,19 @@ namespace Archives.Tests
         }
     }
 
+    public class FormatComTests
+    {
+        [Fact]
+        public void Stage_and_edition_names_fall_back_to_the_first_and_images_move_to_the_image_domain()
+        {
+            Assert.Equal("竣工验收", FormatCom.Instance.GetConstructionStatus(4));
+            Assert.Equal("设计阶段", FormatCom.Instance.GetConstructionStatus(0));
+            Assert.Equal("旗舰版", FormatCom.Instance.GetSoftwareVersion("3"));
+            Assert.Equal("免费版", FormatCom.Instance.GetSoftwareVersion(null));
+            Assert.Equal("<img src=\"http://img.test/kindeditor/a.png\">", FormatCom.Instance.FormatImageUrl("<img src=\"/kindeditor/a.png\">"));
+        }
+    }
+
     /// <summary>Runs the captcha in an AppDomain of its own, where System.Web may read the site's configuration.</summary>
     public class CaptchaProbe : MarshalByRefObject
     {
