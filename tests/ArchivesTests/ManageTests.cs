@@ -7,7 +7,7 @@ namespace Archives.Tests
     [Collection("Site")]
     public class ManageTests
     {
-        private static string Row(Browser browser, string page, string cell)
+        private static string Row(Browser browser, string cell)
         {
             return Regex.Match(browser.Html, "<tr><td>(\\d+)</td>(?:<td>[^<]*</td>)*?<td>" + Regex.Escape(cell) + "</td>").Groups[1].Value;
         }
@@ -48,7 +48,7 @@ namespace Archives.Tests
             Assert.Equal("{\"d\":false}", browser.Call("/manage/CompanyAdd.aspx/checkCompanyCode", "{\"companyCode\":\"nobody\"}"));
             browser.Get("/manage/CompanyList.aspx");
             Assert.Contains("<td>mcb</td>", browser.Html);
-            var id = Row(browser, "CompanyList", "mca");
+            var id = Row(browser, "mca");
             browser.Get("/manage/CompanyEdit.aspx?id=" + id);
             browser.Post("/manage/CompanyEdit.aspx?id=" + id, "CompanyName", "改名装饰", "btnSubmit", "提交");
             Assert.Equal("编辑成功！ -> CompanyList.aspx", browser.Alert);
@@ -65,14 +65,14 @@ namespace Archives.Tests
             Browser.NewCompany("mop");
             var browser = Browser.Manage();
             browser.Get("/manage/CompanyList.aspx");
-            var companyId = Row(browser, "CompanyList", "mop");
+            var companyId = Row(browser, "mop");
             browser.Submit("/manage/OperatorAdd.aspx?id=" + companyId, "UserName", "新员工", "LoginUserAccount", "x", "LoginPassword", "p");
             Assert.Equal("添加成功！ -> OperatorList.aspx", browser.Alert);
             Assert.Equal("{\"d\":true}", browser.Call("/manage/OperatorAdd.aspx/checkUserAccount", "{\"userAccount\":\"mopx\"}"));
             Assert.Equal("/Admin/Index.aspx", Browser.Admin("mopx", "p").Url);
 
             browser.Get("/manage/OperatorList.aspx");
-            var firstOperator = Row(browser, "OperatorList", "mop");
+            var firstOperator = Row(browser, "mop");
             browser.Get("/manage/OperatorEdit.aspx?id=" + firstOperator);
             browser.Post("/manage/OperatorEdit.aspx?id=" + firstOperator, "UserName", "店长", "btnSubmit", "提交");
             Assert.Equal("操作成功！ -> OperatorList.aspx", browser.Alert);
@@ -89,7 +89,7 @@ namespace Archives.Tests
             admin.AddArchive(customerId, "后台档案");
             var browser = Browser.Manage();
             browser.Get("/manage/ArchiveList.aspx");
-            var id = Row(browser, "ArchiveList", "业主13500000001");
+            var id = Row(browser, "业主13500000001");
             Assert.Contains("<p>标题：后台档案</p>", browser.Get("/manage/ArchiveView.aspx?id=" + id));
             Assert.Equal("{\"d\":true}", browser.Call("/manage/ArchiveList.aspx/UpdateStatus", "{\"id\":" + id + "}"));
             Assert.DoesNotContain("后台档案", browser.Get("/manage/ArchiveList.aspx"));
@@ -112,7 +112,7 @@ namespace Archives.Tests
             browser.Submit("/manage/KnowledgeAdd.aspx", "NoticeTitle", "防水知识", "content", "刷两遍", "PublishDate", "2026-03-01");
             Assert.Equal("发布成功！ -> KnowledgeList.aspx", browser.Alert);
             browser.Get("/manage/KnowledgeList.aspx");
-            var id = Row(browser, "KnowledgeList", "防水知识");
+            var id = Row(browser, "防水知识");
             browser.Get("/manage/KnowledgeEdit.aspx?id=" + id);
             browser.Post("/manage/KnowledgeEdit.aspx?id=" + id, "NoticeTitle", "防水知识二", "btnSubmit", "提交");
             Assert.Equal("操作成功！ -> KnowledgeList.aspx", browser.Alert);
@@ -128,7 +128,7 @@ namespace Archives.Tests
             browser.Submit("/manage/NewsAdd.aspx", "NewsType", "2", "NoticeTitle", "后台新闻", "content", "正文", "PublishDate", DateTime.Now.ToString("yyyy-MM-dd"));
             Assert.Equal("发布成功！ -> NewsList.aspx", browser.Alert);
             browser.Get("/manage/NewsList.aspx");
-            var id = Row(browser, "NewsList", "后台新闻");
+            var id = Row(browser, "后台新闻");
             browser.Get("/manage/NewsEdit.aspx?id=" + id);
             browser.Post("/manage/NewsEdit.aspx?id=" + id, "NoticeTitle", "后台新闻改", "btnSubmit", "提交");
             Assert.Equal("操作成功！ -> NewsList.aspx", browser.Alert);
@@ -143,7 +143,7 @@ namespace Archives.Tests
             new Browser().Submit("/Apply.aspx", "CompanyName", "订单装饰", "ContactUser", "订单人", "CellPhone", "13922220000", "OrderType", "1");
             var browser = Browser.Manage();
             browser.Get("/manage/OrderList.aspx");
-            var id = Row(browser, "OrderList", "订单装饰");
+            var id = Row(browser, "订单装饰");
             browser.Get("/manage/OrderEdit.aspx?id=" + id);
             browser.Post("/manage/OrderEdit.aspx?id=" + id, "HandleResult", "已回电", "IsBest", "1", "btnSubmit", "提交");
             Assert.Equal("操作成功！ -> OrderList.aspx", browser.Alert);
@@ -159,7 +159,7 @@ namespace Archives.Tests
             Assert.Equal("添加成功！ -> TargetCustomerList.aspx", browser.Alert);
             Assert.Equal("{\"d\":true}", browser.Call("/manage/TargetCustomerAdd.aspx/checkCustomerName", "{\"customerName\":\"目标装饰\"}"));
             browser.Get("/manage/TargetCustomerList.aspx");
-            var id = Row(browser, "TargetCustomerList", "目标装饰");
+            var id = Row(browser, "目标装饰");
             browser.Get("/manage/TargetCustomerEdit.aspx?id=" + id);
             browser.Post("/manage/TargetCustomerEdit.aspx?id=" + id, "CityName", "宁波", "btnSubmit", "提交");
             Assert.Equal("操作成功！ -> TargetCustomerList.aspx", browser.Alert);
