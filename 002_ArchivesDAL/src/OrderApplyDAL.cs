@@ -44,6 +44,10 @@ namespace Archives.DAL
             using (ArchivesDataContext ctx = new ArchivesDataContext())
             {
                 OrderApply entity = ctx.OrderApplies.Where(p => p.ID == id).FirstOrDefault();
+                if (entity == null)
+                {
+                    return result;
+                }
                 ctx.Entry(entity).State = System.Data.Entity.EntityState.Deleted;
 
                 ctx.SaveChanges();

@@ -107,6 +107,14 @@ namespace Archives.Tests
             Assert.Equal(5, paging.RecordCount);
             Assert.Equal(new[] { "n3", "n2" }, page2.Select(p => p.Title));
         }
+
+        [Fact]
+        public void Deleting_an_id_that_has_no_row_gives_false()
+        {
+            Assert.False(NewsBLL.Instance.DeleteByID(987654));
+            Assert.False(OperatorBLL.Instance.DeleteByID(987654));
+            Assert.False(OrderApplyBLL.Instance.DeleteByID(987654));
+        }
     }
 
     public class FormatComTests
