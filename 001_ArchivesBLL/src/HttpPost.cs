@@ -35,16 +35,18 @@ namespace Archives.BLL
                 // ContentLength must equal the bytes written below, or the request stream rejects
                 // the write.
                 hr.ContentLength = reqBytes.Length;
-                Stream stm = hr.GetRequestStream();
-                stm.Write(reqBytes, 0, reqBytes.Length);
-                stm.Close();
-                HttpWebResponse hwrs = (HttpWebResponse)hr.GetResponse();
+                // The streams and the response are closed by using, also when a write or read throws.
+                using (Stream stm = hr.GetRequestStream())
+                {
+                    stm.Write(reqBytes, 0, reqBytes.Length);
+                }
                 // The reply is read with the machine's default code page, not a charset taken from
                 // the response headers.
-                StreamReader strs = new StreamReader(hwrs.GetResponseStream(), Encoding.Default);
-                responseStr = strs.ReadToEnd();
-                strs.Close();
-                hwrs.Close();
+                using (HttpWebResponse hwrs = (HttpWebResponse)hr.GetResponse())
+                using (StreamReader strs = new StreamReader(hwrs.GetResponseStream(), Encoding.Default))
+                {
+                    responseStr = strs.ReadToEnd();
+                }
                 return responseStr;
             }
             catch (Exception)

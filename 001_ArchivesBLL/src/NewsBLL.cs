@@ -89,9 +89,8 @@ namespace Archives.BLL
         public List<News> GetHomeNewsList(int size)
         {
             List<News> newsList = null;
-            // This key is fixed and does not include size, so the first caller's size decides what
-            // every caller gets until the entry expires.
-            string cacheKey = "Archives_News_GetHomeNewsList";
+            // The key ends in the size, so each size has its own cache entry.
+            string cacheKey = "Archives_News_GetHomeNewsList" + size.ToString();
             if (CacheManager.Instance.IsExist(cacheKey))
             {
                 newsList = CacheManager.Instance.Get(cacheKey) as List<News>;

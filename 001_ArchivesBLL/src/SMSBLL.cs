@@ -20,9 +20,10 @@ namespace Archives.BLL
         /// </summary>
         public static CookieContainer cookieContainerSMS = new CookieContainer();
         /// <summary>
-        /// Static and shared by all callers; each login overwrites it, so concurrent sends all use
-        /// whichever session id was stored last.
+        /// One per thread: a send logs in, sends and logs off on the calling thread, so concurrent
+        /// sends do not overwrite each other's session id.
         /// </summary>
+        [ThreadStatic]
         public static string ActiveID = string.Empty;
         /// <summary>
         /// 调用网关发送短信
@@ -36,6 +37,11 @@ namespace Archives.BLL
             string sendUrl = @"http://www.lanz.net.cn/LANZGateway/SendSMS.asp";
             // Login must come first: it sets ActiveID, which the parameters built below depend on.
             this.GatewayLogin();
+            if (string.IsNullOrEmpty(ActiveID))
+            {
+                // 网关登录失败，不发送
+                return code;
+            }
             // Phone and content are inserted without URL encoding, so characters such as '&' or
             // '=' in them would split the form fields.
             string parameters = string.Format("ActiveID={0}&SMSType=1&Phone={1}&Content={2}",
@@ -50,17 +56,24 @@ namespace Archives.BLL
             string rs = HttpPost.HttpSMSPost(hwr, sendUrl, parameters);
             XmlDocument xml = new XmlDocument();
             xml.XmlResolver = null;
-            // The reply is expected to be XML with a LANZ_ROOT root; ErrorNum "0" is the only
-            // value treated as success.
-            xml.LoadXml(rs);
-            string errorNumString = xml.SelectSingleNode("/LANZ_ROOT/ErrorNum").InnerText;
-            if (errorNumString == "0")
+            try
             {
-                //成功
-                code = true;
+                // The reply is expected to be XML with a LANZ_ROOT root; ErrorNum "0" is the only
+                // value treated as success.
+                xml.LoadXml(rs);
+                string errorNumString = xml.SelectSingleNode("/LANZ_ROOT/ErrorNum").InnerText;
+                if (errorNumString == "0")
+                {
+                    //成功
+                    code = true;
+                }
             }
-            // Logs off whether or not the send succeeded; the logoff result is not used.
-            this.GatewayLogOff();
+            finally
+            {
+                // Logs off whether or not the send succeeded, also when its reply cannot be read;
+                // the logoff result is not used.
+                this.GatewayLogOff();
+            }
             return code;
         }
         /// <summary>
@@ -77,10 +90,23 @@ namespace Archives.BLL
             string results = HttpPost.HttpSMSPost(request, loginUrl, parameters);
             XmlDocument xml = new XmlDocument();
             xml.XmlResolver = null;
-            xml.LoadXml(results);
+            ActiveID = string.Empty;
+            try
+            {
+                xml.LoadXml(results);
+            }
+            catch (XmlException)
+            {
+                // 网关不可达时应答为 "-200"，不是 XML：登录失败，不留会话
+                return;
+            }
             string errorNumString = xml.SelectSingleNode("/LANZ_ROOT/ErrorNum").InnerText;
-            // Stores the session id for the send and logoff that follow.
-            ActiveID = xml.SelectSingleNode("/LANZ_ROOT/ActiveID").InnerText;
+            // Stores the session id for the send and logoff that follow, only when the login
+            // succeeded (ErrorNum "0").
+            if (errorNumString == "0")
+            {
+                ActiveID = xml.SelectSingleNode("/LANZ_ROOT/ActiveID").InnerText;
+            }
         }
         /// <summary>
         /// 退出登录
