@@ -21,6 +21,7 @@ namespace Archives.Website
                 Response.Redirect("/login.aspx");
                 return;
             }
+            base.OnLoad(e);
         }
         protected override void OnLoadComplete(EventArgs e)
         {

@@ -49,12 +49,16 @@ namespace Common.Security
         }
 
         /// <summary>
-        /// 校验是否为最近一次显示给该访问者的验证码（不区分大小写）
+        /// 校验是否为最近一次显示给该访问者的验证码（不区分大小写）；remove 为 true 时随即作废，须换新图再试
         /// </summary>
-        public static bool Check(string code)
+        public static bool Check(string code, bool remove = false)
         {
             HttpCookie cookie = HttpContext.Current.Request.Cookies[CookieName];
             string expected = cookie == null ? null : HttpRuntime.Cache[CookieName + cookie.Value] as string;
+            if (remove && expected != null)
+            {
+                HttpRuntime.Cache.Remove(CookieName + cookie.Value);
+            }
             return expected != null && string.Equals(expected, code, StringComparison.OrdinalIgnoreCase);
         }
     }

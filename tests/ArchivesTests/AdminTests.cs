@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace Archives.Tests
@@ -113,10 +114,27 @@ namespace Archives.Tests
             var other = Browser.Admin("aother");
             other.Get("/admin/CustomerEdit.aspx?id=" + customerId);
             Assert.Equal("您没有操作权限！ -> CustomerList.aspx", other.Alert);
+            other.Get("/admin/CustomerView.aspx?id=" + customerId);
+            Assert.Equal("您没有操作权限！ -> CustomerList.aspx", other.Alert);
+            Assert.DoesNotContain("13600000006", other.Html);
             other.Get("/admin/ArchiveView.aspx?id=" + archiveId);
             Assert.Equal("您没有操作权限！ -> ArchiveList.aspx", other.Alert);
+            Assert.DoesNotContain("别家档案", other.Html);
             other.Get("/admin/ArchiveAdd.aspx?id=" + customerId);
             Assert.Equal("您没有操作权限！ -> CustomerList.aspx", other.Alert);
+            other.AddArchive(customerId, "越权档案");
+            Assert.Equal("您没有操作权限！ -> CustomerList.aspx", other.Alert);
+
+            owner.Submit("/admin/NoticeAdd.aspx", "NoticeTitle", "别家公告", "content", "内容");
+            owner.Get("/admin/NoticeList.aspx");
+            var noticeId = owner.Ids("NoticeView.aspx")[0];
+            foreach (var caller in new[] { other, new Browser() })
+            {
+                Assert.Equal("{\"d\":false}", caller.Call("/admin/ArchiveList.aspx/UpdateStatus", "{\"id\":" + archiveId + "}"));
+                Assert.Equal("{\"d\":false}", caller.Call("/admin/CustomerList.aspx/UpdateStatus", "{\"id\":" + customerId + "}"));
+                Assert.Equal("{\"d\":false}", caller.Call("/admin/NoticeList.aspx/UpdateStatus", "{\"id\":" + noticeId + "}"));
+            }
+            Assert.Contains("别家档案", owner.Get("/admin/ArchiveList.aspx"));
         }
 
         [Fact]
@@ -146,9 +164,21 @@ namespace Archives.Tests
             manager.Get("/admin/OperatorEdit.aspx?id=" + id);
             manager.Post("/admin/OperatorEdit.aspx?id=" + id, "Position", "监理", "btnSubmit", "提交");
             Assert.Equal("操作成功！ -> OperatorList.aspx", manager.Alert);
+            manager.Get("/admin/OperatorList.aspx");
+            var managerId = manager.Ids("OperatorEdit.aspx").Last();
+            manager.Get("/admin/OperatorEdit.aspx?id=" + managerId);
+            manager.Post("/admin/OperatorEdit.aspx?id=" + managerId, "Position", "经理", "btnSubmit", "提交");
+            var again = Browser.Admin("aop");
+            again.Get("/admin/OperatorAdd.aspx");
+            Assert.Null(again.Alert);
+
             var staff = Browser.Admin("aopstaff", "sp");
             staff.Get("/admin/OperatorAdd.aspx");
             Assert.Equal("您没有操作权限！ -> Index.aspx", staff.Alert);
+            staff.Post("/admin/OperatorAdd.aspx", "UserName", "偷加", "LoginUserAccount", "aopsneak", "LoginPassword", "p", "btnSubmit", "提交");
+            Assert.Equal("{\"d\":false}", manager.Call("/admin/OperatorAdd.aspx/checkUserAccount", "{\"userAccount\":\"aopsneak\"}"));
+            staff.Submit("/admin/ChangePassword.aspx?id=" + managerId, "LoginPassword", "taken");
+            Assert.Equal("/Admin/Index.aspx", Browser.Admin("aop").Url);
         }
 
         [Fact]

@@ -11,8 +11,7 @@ namespace Archives.Tests
         private static Browser Homeowner(string phone)
         {
             var browser = new Browser();
-            browser.Get("/search/");
-            browser.Post("/search/Default.aspx", "txtCustomerNo", phone, "btnSubmit", "查询");
+            browser.SearchLogin(phone);
             return browser;
         }
 
@@ -41,9 +40,13 @@ namespace Archives.Tests
             var browser = new Browser();
             Assert.Contains("<img src=\"VerifyCode.aspx\"", browser.Get("/search/"));
             Assert.Equal("{\"d\":false}", browser.Call("/search/Default.aspx/CheckVerifyCode", "{\"code\":\"ABCD\"}"));
-            browser.Post("/search/Default.aspx", "txtCustomerNo", "13300009999", "btnSubmit", "查询");
+            browser.Post("/search/Default.aspx", "txtCustomerNo", "13300000001", "btnSubmit", "查询");
+            Assert.Equal("验证码错误！ -> Default.aspx", browser.Alert);
+            var used = browser.SearchLogin("13300009999");
             Assert.Equal("业主编码错误！ -> Default.aspx", browser.Alert);
-            browser.Post("/search/Default.aspx", "txtCustomerNo", "", "btnSubmit", "查询");
+            browser.Post("/search/Default.aspx", "txtCustomerNo", "13300000001", "txtVerifyCode", used, "btnSubmit", "查询");
+            Assert.Equal("验证码错误！ -> Default.aspx", browser.Alert);
+            browser.SearchLogin("");
             Assert.Equal("请输入业主编码！ -> Default.aspx", browser.Alert);
             browser = Homeowner("13300000001");
             Assert.Equal("/Search/Index.aspx", browser.Url);
@@ -80,6 +83,7 @@ namespace Archives.Tests
             Assert.Contains("<p>内容：档案1内容</p>", browser.Get("/search/ArchiveView.aspx?id=" + browser.Ids("ArchiveView.aspx").Last()));
             browser.Get("/search/ArchiveView.aspx?id=" + neighbours);
             Assert.Equal("您没有操作权限！ -> ArchiveList.aspx", browser.Alert);
+            Assert.DoesNotContain("邻居档案", browser.Html);
         }
 
         [Fact]
@@ -98,9 +102,16 @@ namespace Archives.Tests
         {
             string customerId;
             Company("snot", "13300000006", out customerId);
+            Browser.NewCompany("snot2");
+            var other = Browser.Admin("snot2");
+            other.Submit("/admin/NoticeAdd.aspx", "NoticeTitle", "别家公告", "content", "别家公告内容");
+            other.Get("/admin/NoticeList.aspx");
             var browser = Homeowner("13300000006");
             Assert.Equal(new[] { "公告4", "公告3", "公告2", "公告1" }, Links(browser.Get("/search/NoticeList.aspx"), "NoticeView.aspx"));
             Assert.Contains("<div>公告内容4</div>", browser.Get("/search/NoticeView.aspx?id=" + browser.Ids("NoticeView.aspx")[0]));
+            browser.Get("/search/NoticeView.aspx?id=" + other.Ids("NoticeView.aspx")[0]);
+            Assert.Equal("您没有操作权限！ -> NoticeList.aspx", browser.Alert);
+            Assert.DoesNotContain("别家公告内容", browser.Html);
         }
 
         [Fact]

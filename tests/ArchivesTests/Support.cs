@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -156,6 +157,58 @@ namespace Archives.Tests
         public List<string> Ids(string page)
         {
             return Regex.Matches(Html, page + "\\?id=(\\d+)").Cast<Match>().Select(m => m.Groups[1].Value).Distinct().ToList();
+        }
+
+        /// <summary>Reads the captcha the site draws for this visitor, as a person would: each place takes the character whose drawing comes closest.</summary>
+        public string ReadCaptcha()
+        {
+            using (var shown = new Bitmap(new MemoryStream(client.GetByteArrayAsync(SiteFixture.Base + "/search/VerifyCode.aspx").Result)))
+            {
+                var code = "2222".ToCharArray();
+                for (int pass = 0; pass < 2; pass++)
+                {
+                    for (int i = 0; i < code.Length; i++)
+                    {
+                        var length = pass == 0 ? i + 1 : code.Length;
+                        code[i] = "23456789ABCDEFGHJKLMNPQRSTUVWXYZ".OrderBy(c => { code[i] = c; return Distance(shown, new string(code, 0, length)); }).First();
+                    }
+                }
+                return new string(code);
+            }
+        }
+
+        private static long Distance(Bitmap shown, string text)
+        {
+            using (var drawn = new Bitmap(80, 28))
+            using (var g = Graphics.FromImage(drawn))
+            using (var font = new Font(FontFamily.GenericSansSerif, 14, FontStyle.Bold))
+            {
+                g.Clear(Color.White);
+                g.DrawString(text, font, Brushes.DarkBlue, 6, 3);
+                long sum = 0;
+                for (int x = 0; x < 80; x++)
+                    for (int y = 0; y < 28; y++)
+                    {
+                        Color a = shown.GetPixel(x, y), b = drawn.GetPixel(x, y);
+                        sum += Math.Abs(a.R - b.R) + Math.Abs(a.G - b.G) + Math.Abs(a.B - b.B);
+                    }
+                return sum;
+            }
+        }
+
+        /// <summary>Logs in at /search/ with the homeowner code and the captcha read off the image; returns the captcha.</summary>
+        public string SearchLogin(string customerNo)
+        {
+            Get("/search/");
+            for (int tries = 0; tries < 10; tries++)
+            {
+                var captcha = ReadCaptcha();
+                if (Call("/search/Default.aspx/CheckVerifyCode", "{\"code\":\"" + captcha + "\"}") != "{\"d\":true}")
+                    continue;
+                Post("/search/Default.aspx", "txtCustomerNo", customerNo, "txtVerifyCode", captcha, "btnSubmit", "查询");
+                return captcha;
+            }
+            throw new Exception("captcha not read");
         }
 
         public static Browser Manage()

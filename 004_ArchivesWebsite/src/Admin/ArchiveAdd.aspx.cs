@@ -53,6 +53,12 @@ namespace Archives.Website.Admin
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
+            Customer customer = BizBase<CustomerBLL>.Instance.GetByID(CustomerId);
+            if (customer == null || CurOperator.CompanyId != customer.CompanyId)
+            {
+                Common.Util.Globals.Alert(this.Page, "ParameterError", "您没有操作权限！", true, "CustomerList.aspx", true);
+                return;
+            }
             DateTime nowTime = DateTime.Now;
             Archives.Entity.Archive newEntity = new Archives.Entity.Archive();
             newEntity.CompanyId = CurOperator.CompanyId;
@@ -89,7 +95,6 @@ namespace Archives.Website.Admin
                 if (isSendSMS)
                 {
                     //发送短信
-                    var customer = BizBase<CustomerBLL>.Instance.GetByID(CustomerId);
                     if (SendSMS(customer.CellPhone))
                     {
                         com.SMSUseCount += 1;

@@ -10,7 +10,7 @@ namespace Archives.Website.Admin
 {
     public partial class ArchiveEdit : BasePageAdmin
     {
-        private static Archives.Entity.Archive DataEntity = new Archives.Entity.Archive();
+        private Archives.Entity.Archive DataEntity = new Archives.Entity.Archive();
         private int UID
         {
             get

@@ -38,13 +38,17 @@ namespace Archives.Website.Admin
             LoadData();
         }
 
-        [System.Web.Services.WebMethod]
+        [System.Web.Services.WebMethod(EnableSession = true)]
         public static bool UpdateStatus(int id)
         {
             bool flag = false;
-            if (id > 0)
+            // 页面方法不经过 BasePageAdmin 的登录检查：只删本公司登录操作员的档案
+            Operator curOperator = HttpContext.Current.Session["Operator"] as Operator;
+            if (id > 0 && curOperator != null)
             {
                 Archive entity = BizBase<ArchiveBLL>.Instance.GetByID(id);
+                if (entity == null || entity.CompanyId != curOperator.CompanyId)
+                    return flag;
                 entity.IsDelete = (int)ArchiveStatus.Yes;
                 flag = BizBase<ArchiveBLL>.Instance.Save(entity);
             }

@@ -40,6 +40,7 @@ namespace Archives.Website.Admin
                 DataEntity = BizBase<ArchiveBLL>.Instance.GetByID(UID);
                 if (DataEntity == null || CurOperator.CompanyId != DataEntity.CompanyId)
                 {
+                    DataEntity = null;
                     Globals.Alert(this.Page, "ParameterError", "您没有操作权限！", true, "ArchiveList.aspx", true);
                 }
             }

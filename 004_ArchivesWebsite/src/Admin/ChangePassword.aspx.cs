@@ -68,6 +68,7 @@ namespace Archives.Website.Admin
                 DataEntity = BizBase<OperatorBLL>.Instance.GetByID(UID);
                 if (!((DataEntity == null || CurOperator.CompanyId == DataEntity.CompanyId) && 1 == CurOperator.IsManager))
                 {
+                    DataEntity = null;
                     Globals.Alert(this.Page, "UpdateSucess", "您没有操作权限！", true, "Index.aspx", true);
                 }
             }
@@ -102,7 +103,8 @@ namespace Archives.Website.Admin
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
             this.LoadData();
-            DataEntity.LoginPassword = Common.Util.Globals.MD5Encrypt("shigongjindu" + LoginPassword.Value.Trim());
+            if (DataEntity != null)
+                DataEntity.LoginPassword = Common.Util.Globals.MD5Encrypt("shigongjindu" + LoginPassword.Value.Trim());
             if (DataEntity != null && DataEntity.ID > 0 && BizBase<OperatorBLL>.Instance.Save(DataEntity))
             {
                 Globals.Alert(this.Page, "UpdateSucess", "修改成功！", true, "Index.aspx", true);

@@ -24,7 +24,7 @@ namespace Archives.Website.Admin
             }
         }
 
-        static Archives.Entity.Customer DataEntity = new Archives.Entity.Customer();
+        Archives.Entity.Customer DataEntity = new Archives.Entity.Customer();
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)

@@ -54,14 +54,18 @@ namespace Archives.Website.Admin
         /// </summary>
         /// <param name="id"></param>
         /// <returns></returns>
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public static bool UpdateStatus(int id)
         {
             bool blnSucess = false;
 
-            if (id > 0)
+            // 页面方法不经过 BasePageAdmin 的登录检查：只删本公司登录操作员的业主
+            Operator curOperator = HttpContext.Current.Session["Operator"] as Operator;
+            if (id > 0 && curOperator != null)
             {
                 Customer item = CustomerBLL.Instance.GetByID(id);
+                if (item == null || item.CompanyId != curOperator.CompanyId)
+                    return blnSucess;
                 item.Status = 0;
                 blnSucess = CustomerBLL.Instance.Save(item);
             }

@@ -30,6 +30,11 @@ namespace Archives.Website.Admin
             if (!IsPostBack)
             {
                 CustomerEntity=BizBase<CustomerBLL>.Instance.GetByID(this.UID);
+                if (CustomerEntity == null || CurOperator.CompanyId != CustomerEntity.CompanyId)
+                {
+                    CustomerEntity = null;
+                    Common.Util.Globals.Alert(this.Page, "ParameterError", "您没有操作权限！", true, "CustomerList.aspx", true);
+                }
             }
         }
 

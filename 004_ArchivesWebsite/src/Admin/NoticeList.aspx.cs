@@ -45,13 +45,17 @@ namespace Archives.Website.Admin
             LoadData();
         }
 
-        [System.Web.Services.WebMethod]
+        [System.Web.Services.WebMethod(EnableSession = true)]
         public static bool UpdateStatus(int id)
         {
             bool flag = false;
-            if (id > 0)
+            // 页面方法不经过 BasePageAdmin 的登录检查：只删本公司登录操作员的公告
+            Operator curOperator = HttpContext.Current.Session["Operator"] as Operator;
+            if (id > 0 && curOperator != null)
             {
                 Notice entity= BizBase<NoticeBLL>.Instance.GetByID(id);
+                if (entity == null || entity.CompanyId != curOperator.CompanyId)
+                    return flag;
                 entity.Status = (int)NoticeStatus.Delete;
                 flag= BizBase<NoticeBLL>.Instance.Save(entity);
             }

@@ -41,6 +41,11 @@ namespace Archives.Website.Admin
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
+            // 非管理员：Page_Load 已提示无权限，不添加
+            if (CurOperator.IsManager != 1)
+            {
+                return;
+            }
             DateTime nowTime = DateTime.Now;
 
             Archives.Entity.Operator entity = new Archives.Entity.Operator();

@@ -10,7 +10,7 @@ namespace Archives.Website.Admin
 {
     public partial class OperatorEdit : BasePageAdmin
     {
-        private static Archives.Entity.Operator DataEntity = new Archives.Entity.Operator();
+        private Archives.Entity.Operator DataEntity = new Archives.Entity.Operator();
         private int UID
         {
             get
@@ -67,7 +67,6 @@ namespace Archives.Website.Admin
             }
 
             entity.UserName = this.UserName.Value;
-            entity.IsManager = 0;
             entity.TelPhone = this.TelPhone.Value;
             entity.Position = this.Position.Value;
             entity.Status = int.Parse(OperatorStatus.SelectedValue);

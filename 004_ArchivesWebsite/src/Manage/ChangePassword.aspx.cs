@@ -12,7 +12,7 @@ namespace Archives.Website.Manage
     {
         protected string UserName = string.Empty;
         protected string UserAccount = string.Empty;
-        private static Archives.Entity.Operator DataEntity = new Archives.Entity.Operator();
+        private Archives.Entity.Operator DataEntity = new Archives.Entity.Operator();
         private int UID
         {
             get
@@ -47,6 +47,7 @@ namespace Archives.Website.Manage
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
+            LoadData();
             if (DataEntity != null)
                 DataEntity.LoginPassword = Common.Util.Globals.MD5Encrypt("shigongjindu" + this.LoginPassword.Value.Trim());
             if (DataEntity != null && DataEntity.ID > 0 && BizBase<OperatorBLL>.Instance.Save(DataEntity))

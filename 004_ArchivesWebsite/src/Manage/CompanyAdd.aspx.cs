@@ -34,7 +34,8 @@ namespace Archives.Website.Manage
             CompanyEntity.TotalAmount = float.Parse(this.TotalAmount.Value);
             DateTime reginTime = DateTime.Now;
             DateTime expiredTime = DateTime.Now;
-            DateTime.TryParse(this.RegisterTime.Value, out reginTime);
+            if (!DateTime.TryParse(this.RegisterTime.Value, out reginTime))
+                reginTime = DateTime.Now;
             DateTime.TryParse(this.ExpiredTime.Value, out expiredTime);
             CompanyEntity.RegisterTime=reginTime;
             CompanyEntity.ExpiredTime= expiredTime;
@@ -51,9 +52,8 @@ namespace Archives.Website.Manage
 
             if (BizBase<CompanyBLL>.Instance.Save(CompanyEntity))
             {
-                AddOperator(CompanyEntity);
-                
-                Common.Util.Globals.Alert(this.Page, "UpdateSucess", "添加成功！", true, "CompanyList.aspx", true);
+                if (AddOperator(CompanyEntity))
+                    Common.Util.Globals.Alert(this.Page, "UpdateSucess", "添加成功！", true, "CompanyList.aspx", true);
             }
             else
             {
@@ -61,7 +61,7 @@ namespace Archives.Website.Manage
             }
         }
 
-        private void AddOperator(Company CompanyEntity)
+        private bool AddOperator(Company CompanyEntity)
         {
             Operator OperatorEntity = new Operator();
             OperatorEntity.CompanyId = CompanyEntity.ID;
@@ -78,7 +78,9 @@ namespace Archives.Website.Manage
             if (!BizBase<OperatorBLL>.Instance.Save(OperatorEntity))
             {
                 Common.Util.Globals.Alert(this.Page, "UpdateFaile", "添加失败！", false, "", true);
+                return false;
             }
+            return true;
         }
 
         [System.Web.Services.WebMethod]

@@ -10,7 +10,7 @@ namespace Archives.Website.Manage
 {
     public partial class CompanyEdit : BasePageManage
     {
-        private static Company DataEntity = new Company();
+        private Company DataEntity = new Company();
         private int UID
         {
             get
@@ -65,6 +65,13 @@ namespace Archives.Website.Manage
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
+            // 每次提交按 id 重新读取，不与其他请求共用
+            DataEntity = BizBase<CompanyBLL>.Instance.GetByID(UID);
+            if (DataEntity == null)
+            {
+                Common.Util.Globals.Alert(this.Page, "ParameterError", "参数有误！", true, "CompanyList.aspx", true);
+                return;
+            }
             DataEntity.CompanyName = this.CompanyName.Value;
             DataEntity.CompanyAddress = this.CompanyAddress.Value;
             DataEntity.CompanyCode = this.CompanyCode.Value;
@@ -76,7 +83,8 @@ namespace Archives.Website.Manage
             DataEntity.TotalAmount = (double)float.Parse(this.TotalAmount.Value);
             DateTime registerTime = DateTime.Now;
             DateTime expiredTime = DateTime.Now;
-            DateTime.TryParse(this.RegisterTime.Value, out registerTime);
+            if (!DateTime.TryParse(this.RegisterTime.Value, out registerTime))
+                registerTime = DateTime.Now;
             DateTime.TryParse(this.ExpiredTime.Value, out expiredTime);
             DataEntity.RegisterTime = registerTime;
             DataEntity.ExpiredTime = expiredTime;

@@ -20,7 +20,8 @@ namespace Archives.Website.Manage
             DataEntity.Title = this.NoticeTitle.Value;
             DataEntity.NewsContent= this.content.Value;
             DateTime sTime = DateTime.Now;
-            DateTime.TryParse(this.PublishDate.Value, out sTime);
+            if (!DateTime.TryParse(this.PublishDate.Value, out sTime))
+                sTime = DateTime.Now;
             DataEntity.PublishDate = sTime;
             DataEntity.Status = (int)KnoeledgeStatus.Normal;
             DataEntity.CreateUserId = CurOperator.ID;

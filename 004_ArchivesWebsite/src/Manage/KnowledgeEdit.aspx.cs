@@ -10,7 +10,7 @@ namespace Archives.Website.Manage
 {
     public partial class KnowledgeEdit : BasePageManage
     {
-        private static KnowledgeBase DataEntity = new KnowledgeBase();
+        private KnowledgeBase DataEntity = new KnowledgeBase();
         private int UID
         {
             get
@@ -48,10 +48,18 @@ namespace Archives.Website.Manage
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
+            // 每次提交按 id 重新读取，不与其他请求共用
+            DataEntity = BizBase<KnowledgeBaseBLL>.Instance.GetByID(UID);
+            if (DataEntity == null)
+            {
+                Common.Util.Globals.Alert(this.Page, "ParameterError", "参数有误！", true, "KnowledgeList.aspx", true);
+                return;
+            }
             DataEntity.Title = this.NoticeTitle.Value;
             DataEntity.NewsContent = this.content.Value;
             DateTime postDate = DateTime.Now;
-            DateTime.TryParse(this.PublishDate.Value, out postDate);
+            if (!DateTime.TryParse(this.PublishDate.Value, out postDate))
+                postDate = DateTime.Now;
             DataEntity.PublishDate = postDate;
             if (BizBase<KnowledgeBaseBLL>.Instance.Save(DataEntity))
             {

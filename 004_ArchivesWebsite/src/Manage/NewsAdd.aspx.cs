@@ -32,7 +32,8 @@ namespace Archives.Website.Manage
             NewsEntity.Title = NoticeTitle.Value;
             NewsEntity.NewsContent = content.Value;
             DateTime publishDate = DateTime.Now;
-            DateTime.TryParse(this.PublishDate.Value, out publishDate);
+            if (!DateTime.TryParse(this.PublishDate.Value, out publishDate))
+                publishDate = DateTime.Now;
             NewsEntity.PublishDate = publishDate;
             NewsEntity.Keywords = string.Empty;
             NewsEntity.Description = string.Empty;

@@ -10,7 +10,7 @@ namespace Archives.Website.Manage
 {
     public partial class NewsEdit : BasePageManage
     {
-        static Archives.Entity.News DataEntity = new Archives.Entity.News();
+        Archives.Entity.News DataEntity = new Archives.Entity.News();
 
         private int UID
         {
@@ -51,10 +51,18 @@ namespace Archives.Website.Manage
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
+            // 每次提交按 id 重新读取，不与其他请求共用
+            DataEntity = BizBase<NewsBLL>.Instance.GetByID(UID);
+            if (DataEntity == null)
+            {
+                Common.Util.Globals.Alert(this.Page, "ParameterError", "参数有误！", true, "NewsList.aspx", true);
+                return;
+            }
             DataEntity.Title = this.NoticeTitle.Value;
             DataEntity.NewsContent= this.content.Value;
             DateTime sTime = DateTime.Now;
-            DateTime.TryParse(this.PublishDate.Value, out sTime);
+            if (!DateTime.TryParse(this.PublishDate.Value, out sTime))
+                sTime = DateTime.Now;
             DataEntity.PublishDate = sTime;
 
             if (BizBase<NewsBLL>.Instance.Save(DataEntity))

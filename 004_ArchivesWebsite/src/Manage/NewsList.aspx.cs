@@ -38,13 +38,16 @@ namespace Archives.Website.Manage
             LoadData();
         }
 
-        [System.Web.Services.WebMethod]
+        [System.Web.Services.WebMethod(EnableSession = true)]
         public static bool UpdateStatus(int id)
         {
             bool flag = false;
-            if (id > 0)
+            // 页面方法不经过 BasePageManage 的登录检查：须已登录后台
+            if (id > 0 && HttpContext.Current.Session["Manage"] != null)
             {
                 Archives.Entity.News entity = BizBase<NewsBLL>.Instance.GetByID(id);
+                if (entity == null)
+                    return flag;
                 entity.Status = (int)NewsStatus.Delete;
                 flag = BizBase<NewsBLL>.Instance.Save(entity);
             }

@@ -23,7 +23,7 @@ namespace Archives.Website.Manage
                 return result;
             }
         }
-        static Archives.Entity.Operator DataEntity = new Archives.Entity.Operator();
+        Archives.Entity.Operator DataEntity = new Archives.Entity.Operator();
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)
@@ -50,8 +50,14 @@ namespace Archives.Website.Manage
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
          
+            // 每次提交按 id 重新读取，不与其他请求共用
+            DataEntity = BizBase<OperatorBLL>.Instance.GetByID(UID);
+            if (DataEntity == null)
+            {
+                Globals.Alert(this.Page, "ParameterError", "参数有误！", true, "OperatorList.aspx", true);
+                return;
+            }
             DataEntity.UserName = this.UserName.Value;
-            DataEntity.IsManager = 0;
             DataEntity.TelPhone = this.TelPhone.Value;
             DataEntity.Position = this.Position.Value;
             DataEntity.Status = int.Parse(this.OperatorStatus.SelectedValue);

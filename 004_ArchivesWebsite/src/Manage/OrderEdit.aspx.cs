@@ -45,7 +45,7 @@ namespace Archives.Website.Manage
                 return id;
             }
         }
-        private static OrderApply DataEntity = new OrderApply();
+        private OrderApply DataEntity = new OrderApply();
         #endregion
 
         protected void Page_Load(object sender, EventArgs e)
@@ -81,6 +81,13 @@ namespace Archives.Website.Manage
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
+            // 每次提交按 id 重新读取，不与其他请求共用
+            DataEntity = OrderApplyBLL.Instance.GetByID(UID);
+            if (DataEntity == null)
+            {
+                Globals.Alert(this.Page, "ParameterError", "参数有误！", true, "OrderList.aspx");
+                return;
+            }
             DataEntity.CompanyName = CompanyName.Value;
             DataEntity.CompanyAddress = CompanyAddress.Value;
             DataEntity.ContactUser = ContactUser.Value;

@@ -42,13 +42,16 @@ namespace Archives.Website.Manage
         /// <summary>
         /// 标记为已处理
         /// </summary>
-        [System.Web.Services.WebMethod]
+        [System.Web.Services.WebMethod(EnableSession = true)]
         public static bool UpdateStatus(int id)
         {
             bool result = false;
-            if (id > 0)
+            // 页面方法不经过 BasePageManage 的登录检查：须已登录后台
+            if (id > 0 && HttpContext.Current.Session["Manage"] != null)
             {
                 OrderApply entity = BizBase<OrderApplyBLL>.Instance.GetByID(id);
+                if (entity == null)
+                    return result;
                 entity.IsHandle = 1;
                 entity.HandleTime = DateTime.Now;
                 result = BizBase<OrderApplyBLL>.Instance.Save(entity);

@@ -49,7 +49,7 @@ namespace Archives.Website.Manage
                 return id;
             }
         }
-        private static TargetCustomer DataEntity = new TargetCustomer();
+        private TargetCustomer DataEntity = new TargetCustomer();
         #endregion
 
         protected void Page_Load(object sender, EventArgs e)
@@ -90,6 +90,13 @@ namespace Archives.Website.Manage
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
 
+            // 每次提交按 id 重新读取，不与其他请求共用
+            DataEntity = TargetCustomerBLL.Instance.GetByID(UID);
+            if (DataEntity == null)
+            {
+                Globals.Alert(this.Page, "ParameterError", "参数有误！", true, "TargetCustomerList.aspx");
+                return;
+            }
             DataEntity.CustomerName = CustomerName.Value;
             DataEntity.ContactAddress = ContactAddress.Value;
             DataEntity.ContactUserName = ContactUserName.Value;

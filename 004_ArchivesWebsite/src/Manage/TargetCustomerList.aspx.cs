@@ -37,13 +37,16 @@ namespace Archives.Website.Manage
         /// <summary>
         /// 标记为已联系
         /// </summary>
-        [System.Web.Services.WebMethod]
+        [System.Web.Services.WebMethod(EnableSession = true)]
         public static bool UpdateStatus(int id)
         {
             bool result = false;
-            if (id > 0)
+            // 页面方法不经过 BasePageManage 的登录检查：须已登录后台
+            if (id > 0 && HttpContext.Current.Session["Manage"] != null)
             {
                 TargetCustomer entity = BizBase<TargetCustomerBLL>.Instance.GetByID(id);
+                if (entity == null)
+                    return result;
                 entity.IsContact = 1;
                 result = BizBase<TargetCustomerBLL>.Instance.Save(entity);
             }

@@ -51,7 +51,10 @@ namespace Archives.Website.Search
                 DataEntity = ArchiveBLL.Instance.GetByID(UID);
                 blnSucess = DataEntity != null && CurUser.ID == DataEntity.CustomerId;
                 if (!blnSucess)
+                {
+                    DataEntity = null;
                     Globals.Alert(this.Page, "ParameterError", "您没有操作权限！", true, "ArchiveList.aspx");
+                }
             }
             else
                 Globals.Alert(this.Page, "ParameterError", "参数有误！", true, "ArchiveList.aspx");

@@ -18,6 +18,12 @@ namespace Archives.Website.Search
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
+            // 页面上的验证码检查可被绕过：服务器端再查一次，且每个验证码只能用一次
+            if (!Common.Security.VerifyCode.Check(this.txtVerifyCode.Value.Trim(), true))
+            {
+                Common.Util.Globals.Alert(this.Page, "ParameterError", "验证码错误！", true, "Default.aspx", true);
+                return;
+            }
             string code = this.txtCustomerNo.Value.Trim();
             if (!string.IsNullOrEmpty(code))
             {

@@ -36,6 +36,12 @@ namespace Archives.Website.Search
             if (UID > 0)
             {
                 DataEntity = BizBase<NoticeBLL>.Instance.GetByID(UID);
+                // 与公告列表一致：只看本公司已发布的公告
+                if (DataEntity == null || DataEntity.CompanyId != CurUser.CompanyId || DataEntity.Status != (int)NoticeStatus.Normal)
+                {
+                    DataEntity = null;
+                    Common.Util.Globals.Alert(this.Page, "ParameterError", "您没有操作权限！", true, "NoticeList.aspx", true);
+                }
             }
             else
             {
