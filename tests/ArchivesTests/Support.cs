@@ -170,7 +170,19 @@ namespace Archives.Tests
                     for (int i = 0; i < code.Length; i++)
                     {
                         var length = pass == 0 ? i + 1 : code.Length;
-                        code[i] = "23456789ABCDEFGHJKLMNPQRSTUVWXYZ".OrderBy(c => { code[i] = c; return Distance(shown, new string(code, 0, length)); }).First();
+                        char best = code[i];
+                        long bestDistance = long.MaxValue;
+                        foreach (var c in "23456789ABCDEFGHJKLMNPQRSTUVWXYZ")
+                        {
+                            code[i] = c;
+                            var distance = Distance(shown, new string(code, 0, length));
+                            if (distance < bestDistance)
+                            {
+                                bestDistance = distance;
+                                best = c;
+                            }
+                        }
+                        code[i] = best;
                     }
                 }
                 return new string(code);
