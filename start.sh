@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$(pwd)
-SITE="$ROOT/004_ArchivesWebsite/src"
+SITE="$ROOT/Archives.Website"
 RUN="${RUN_DIR:-$ROOT/run}"
 PORT="${PORT:-8080}"; FCGI_PORT="${FCGI_PORT:-9000}"; GATEWAY_PORT="${GATEWAY_PORT:-8091}"
 mkdir -p "$RUN/nginx"

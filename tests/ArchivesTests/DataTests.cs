@@ -159,7 +159,7 @@ namespace Archives.Tests
             try
             {
                 var probe = (CaptchaProbe)domain.CreateInstanceAndUnwrap(typeof(CaptchaProbe).Assembly.FullName, typeof(CaptchaProbe).FullName);
-                Assert.Equal(new[] { true, false, true, false }, probe.Run(Path.Combine(Repo.Root, "004_ArchivesWebsite", "src") + "/"));
+                Assert.Equal(new[] { true, false, true, false }, probe.Run(Path.Combine(Repo.Root, "Archives.Website") + "/"));
             }
             finally
             {

@@ -16,7 +16,7 @@ namespace Archives.Tests
     public static class Repo
     {
         public static readonly string Root = FindRoot();
-        public static readonly string Schema = Path.Combine(Root, "004_ArchivesWebsite", "src", "App_Data", "Archives.sql");
+        public static readonly string Schema = Path.Combine(Root, "Archives.Website", "App_Data", "Archives.sql");
 
         private static string FindRoot()
         {
@@ -53,7 +53,7 @@ namespace Archives.Tests
 
         public SiteFixture()
         {
-            File.Delete(Path.Combine(Repo.Root, "004_ArchivesWebsite", "src", "App_Data", "Archives.db"));
+            File.Delete(Path.Combine(Repo.Root, "Archives.Website", "App_Data", "Archives.db"));
             Assert.Equal(0, Script("start.sh"));
             var manage = Browser.Manage();
             for (int i = 1; i <= 12; i++)
