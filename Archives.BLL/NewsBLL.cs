@@ -102,7 +102,7 @@ namespace Archives.BLL
                 paging.PageSize = size;
                 News entity = new News();
                 // Same filter as the cached news list: Status 1, NewsType 2, published up to now.
-                entity.Status = 1;
+                entity.Status = (int)NewsStatus.Normal;
                 entity.NewsType = 2;
                 entity.PublishDate = DateTime.Now;
                 newsList = this.SearchList(entity, paging);
@@ -132,7 +132,7 @@ namespace Archives.BLL
                 // Holds at most 100 items, which caps what GetNewsList can page through.
                 paging.PageSize = 100;
                 News entity = new News();
-                entity.Status = 1;
+                entity.Status = (int)NewsStatus.Normal;
                 entity.NewsType = 2;
                 entity.PublishDate = DateTime.Now;
                 newsList = this.SearchList(entity, paging);

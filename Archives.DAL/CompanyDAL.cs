@@ -85,7 +85,7 @@ namespace Archives.DAL
         {
             using (ArchivesDataContext db = new ArchivesDataContext())
             {
-                return db.Companies.Where(p => p.CompanyCode == companyCode && p.Status == 1).FirstOrDefault();
+                return db.Companies.Where(p => p.CompanyCode == companyCode && p.Status == (int)CompanyStatus.Open).FirstOrDefault();
             }
         }
 

@@ -69,7 +69,7 @@ namespace Archives.DAL
         {
             using (ArchivesDataContext ctx = new ArchivesDataContext())
             {
-                return ctx.Operators.Where(p =>p.LoginAccount==userName && p.LoginPassword==password && p.Status==1).FirstOrDefault();
+                return ctx.Operators.Where(p =>p.LoginAccount==userName && p.LoginPassword==password && p.Status==(int)OperatorStatus.Normal).FirstOrDefault();
             }
         }
 
@@ -77,7 +77,7 @@ namespace Archives.DAL
         {
             using (ArchivesDataContext ctx = new ArchivesDataContext())
             {
-                return ctx.Operators.Where(p => p.LoginAccount == userName  && p.Status == 1).FirstOrDefault();
+                return ctx.Operators.Where(p => p.LoginAccount == userName  && p.Status == (int)OperatorStatus.Normal).FirstOrDefault();
             }
         }
 
@@ -90,7 +90,7 @@ namespace Archives.DAL
         { 
             using (ArchivesDataContext ctx = new ArchivesDataContext())
             {
-               return ctx.Operators.Where(p => p.CompanyId == companyId && p.Status==1 ).Count();
+               return ctx.Operators.Where(p => p.CompanyId == companyId && p.Status==(int)OperatorStatus.Normal ).Count();
             }
         }
 

@@ -67,7 +67,7 @@ namespace Archives.Website.Admin
             newEntity.Title = this.ArchiveTitle.Value;
             newEntity.Desciption = this.content.Value;
             newEntity.ImageUrl = string.Empty;
-            newEntity.IsDelete = 0;
+            newEntity.IsDelete = (int)ArchiveStatus.No;
             newEntity.UpdateUserId = CurOperator.ID;
             newEntity.UpdateTime = nowTime;
             newEntity.CreateUserId = CurOperator.ID;

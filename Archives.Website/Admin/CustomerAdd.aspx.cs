@@ -47,7 +47,7 @@ namespace Archives.Website.Admin
 
             newEntity.ConstructionStatus = int.Parse(ConstructionStatus.SelectedValue);
             newEntity.Remark = this.Remark.Value;
-            newEntity.Status = 1;
+            newEntity.Status = (int)CustomerStatus.Normal;
             newEntity.LastSearchTime = nowTime;
             newEntity.CreateUserId = CurOperator.ID;
             newEntity.CreateTime = nowTime;

@@ -22,7 +22,7 @@ namespace Archives.Website.Admin
             entity.CompanyId = CurOperator.CompanyId;
             entity.Title = this.NoticeTitle.Value;
             entity.NewsContent = this.content.Value;
-            entity.Status = 1;
+            entity.Status = (int)NoticeStatus.Normal;
             entity.CreateUserId = CurOperator.ID;
             entity.CreateTime = nowTime;
             bool isSave = BizBase<NoticeBLL>.Instance.Save(entity);

@@ -35,7 +35,7 @@ namespace Archives.Website.Manage
             paging.PageIndex = pager.CurrentPageIndex;
             paging.PageSize = pager.PageSize;
             Customer search = new Customer();
-            search.Status = 1;
+            search.Status = (int)CustomerStatus.Normal;
             rpDataItem.DataSource = CustomerBLL.Instance.SearchList(search, paging);
             rpDataItem.DataBind();
             pager.RecordCount = paging.RecordCount;

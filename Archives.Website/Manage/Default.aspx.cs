@@ -49,7 +49,7 @@ namespace Archives.Website.Manage
         {
             Archives.Entity.UserLog entity = new Archives.Entity.UserLog();
             entity.UserId = userId;
-            entity.LogType = 3;
+            entity.LogType = (int)UserLogType.Command;
             entity.PlatformId = 1;
             entity.IPAddress = Globals.GetIP();
             entity.CreateTime = DateTime.Now;

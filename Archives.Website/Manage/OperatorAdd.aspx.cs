@@ -56,7 +56,7 @@ namespace Archives.Website.Manage
             entity.IsManager = 0;
             entity.TelPhone = this.TelPhone.Value;
             entity.Position = this.Position.Value;
-            entity.Status = 1;
+            entity.Status = (int)Archives.Entity.OperatorStatus.Normal;
             entity.CreateUserId = CurOperator.ID;
             entity.CreateTime = DateTime.Now;
             bool isSave = BizBase<OperatorBLL>.Instance.Save(entity);

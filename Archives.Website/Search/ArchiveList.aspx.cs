@@ -28,7 +28,7 @@ namespace Archives.Website.Search
             Archive query = new Archive();
             query.CompanyId = CurUser.CompanyId;
             query.CustomerId = CurUser.ID;
-            query.IsDelete = 0;
+            query.IsDelete = (int)ArchiveStatus.No;
             this.rpDataItem.DataSource = BizBase<ArchiveBLL>.Instance.SearchList(query, paging);
             this.rpDataItem.DataBind();
             this.pager.RecordCount = paging.RecordCount;

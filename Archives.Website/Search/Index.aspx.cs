@@ -50,7 +50,7 @@ namespace Archives.Website.Search
             paging.PageSize = 3;
             Notice search = new Notice();
             search.CompanyId = CurUser.CompanyId;
-            search.Status = 1;
+            search.Status = (int)NoticeStatus.Normal;
             rpDataNotice.DataSource = NoticeBLL.Instance.SearchList(search, paging);
             rpDataNotice.DataBind();
         }

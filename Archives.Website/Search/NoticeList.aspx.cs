@@ -34,7 +34,7 @@ namespace Archives.Website.Search
             paging.PageSize = pager.PageSize;
             Notice search = new Notice();
             search.CompanyId = CurUser.CompanyId;
-            search.Status = 1;
+            search.Status = (int)NoticeStatus.Normal;
             rpDataItem.DataSource = NoticeBLL.Instance.SearchList(search, paging);
             rpDataItem.DataBind();
             pager.RecordCount = paging.RecordCount;

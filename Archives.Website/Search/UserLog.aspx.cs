@@ -34,7 +34,7 @@ namespace Archives.Website.Search
             paging.PageSize = pager.PageSize;
             Archives.Entity.UserLog search = new Archives.Entity.UserLog();
             search.UserId = CurUser.ID;
-            search.LogType = 1;
+            search.LogType = (int)UserLogType.Login;
             rpDataItem.DataSource = UserLogBLL.Instance.SearchList(search, paging);
             rpDataItem.DataBind();
             pager.RecordCount = paging.RecordCount;
