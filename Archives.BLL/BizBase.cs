@@ -30,9 +30,7 @@ namespace Archives.BLL
                     {
                         if (_Instance == null)
                         {
-                            // T is always a class here, so default(T) is null and a new T is
-                            // built.
-                            _Instance = default(T) == null ? new T() : default(T);
+                            _Instance = new T();
                         }
                     }
                 }

@@ -151,8 +151,7 @@ namespace Archives.BLL
         /// <returns></returns>
         public News GetCacheByID(int id)
         {
-            // Replaced on both branches, so this new object is never what gets returned.
-            News news = new News();
+            News news = null;
             // The id is appended to the key so each news item has its own cache entry. For id 42
             // the key ends in "GetCacheByID42".
             string cacheKey = "Archives_News_GetCacheByID" + id.ToString();

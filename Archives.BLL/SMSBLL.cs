@@ -47,8 +47,7 @@ namespace Archives.BLL
             string parameters = string.Format("ActiveID={0}&SMSType=1&Phone={1}&Content={2}",
                               ActiveID, phone, content);
 
-            string url = sendUrl.Trim().ToString();
-            HttpWebRequest hwr = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest hwr = (HttpWebRequest)WebRequest.Create(sendUrl);
 
             // Reuses the shared cookie container so this request carries the session from the
             // login.
@@ -84,8 +83,7 @@ namespace Archives.BLL
             string loginUrl = @"http://www.lanz.net.cn/LANZGateway/Login.asp";
             string parameters = @"UserID=YOUR_USER_ID&Account=YOUR_ACCOUNT&Password=YOUR_PASSWORD";
 
-            string url = loginUrl.Trim().ToString();
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(loginUrl);
             request.CookieContainer = cookieContainerSMS;
             string results = HttpPost.HttpSMSPost(request, loginUrl, parameters);
             XmlDocument xml = new XmlDocument();
@@ -119,8 +117,7 @@ namespace Archives.BLL
             // Ends the session identified by the ActiveID stored at login.
             string parameters = "ActiveID=" + ActiveID;
 
-            string url = sendUrl.Trim().ToString();
-            HttpWebRequest hwr = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest hwr = (HttpWebRequest)WebRequest.Create(sendUrl);
 
             hwr.CookieContainer = cookieContainerSMS;
             string rs = HttpPost.HttpSMSPost(hwr, sendUrl, parameters);

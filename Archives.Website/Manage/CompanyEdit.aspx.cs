@@ -80,7 +80,7 @@ namespace Archives.Website.Manage
             DataEntity.CellPhone = this.CellPhone.Value;
             DataEntity.TelPhone = this.TelPhone.Value;
             DataEntity.SoftwareVersion = int.Parse(SoftwareVersion.SelectedValue);
-            DataEntity.TotalAmount = (double)float.Parse(this.TotalAmount.Value);
+            DataEntity.TotalAmount = float.Parse(this.TotalAmount.Value);
             DateTime registerTime = DateTime.Now;
             DateTime expiredTime = DateTime.Now;
             if (!DateTime.TryParse(this.RegisterTime.Value, out registerTime))
