@@ -21,16 +21,16 @@ namespace Archives.Website.Admin
 
         private void LoadData()
         {
-            PagingParam pager = new PagingParam();
-            pager.PageIndex = this.pager.CurrentPageIndex;
-            pager.PageSize = this.pager.PageSize;
+            PagingParam paging = new PagingParam();
+            paging.PageIndex = this.pager.CurrentPageIndex;
+            paging.PageSize = this.pager.PageSize;
 
             Archive search = new Archive();
             search.CompanyId = CurOperator.CompanyId;
             search.IsDelete = (int)ArchiveStatus.No;
-            this.rpDataItem.DataSource = BizBase<ArchiveBLL>.Instance.SearchList(search, pager);
+            this.rpDataItem.DataSource = BizBase<ArchiveBLL>.Instance.SearchList(search, paging);
             this.rpDataItem.DataBind();
-            this.pager.RecordCount = pager.RecordCount;
+            this.pager.RecordCount = paging.RecordCount;
         }
 
         protected void pager_PageChanged(object sender, EventArgs e)

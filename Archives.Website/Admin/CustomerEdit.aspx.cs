@@ -94,12 +94,12 @@ namespace Archives.Website.Admin
             entity.HouseArea = houseArea;
             entity.HouseAddress = this.HouseAddress.Value;
             entity.DecorationStyle = this.DecorationStyle.Value;          
-            DateTime builddatetime = DateTime.Now;
-            DateTime finishstarttime = DateTime.Now;
-            DateTime.TryParse(this.StartTime.Value, out builddatetime);
-            DateTime.TryParse(this.EndTime.Value, out finishstarttime);
-            entity.StartTime = string.IsNullOrEmpty(this.StartTime.Value) ? (DateTime?)null : builddatetime;
-            entity.EndTime = string.IsNullOrEmpty(this.EndTime.Value) ? (DateTime?)null : finishstarttime;
+            DateTime startTime = DateTime.Now;
+            DateTime endTime = DateTime.Now;
+            DateTime.TryParse(this.StartTime.Value, out startTime);
+            DateTime.TryParse(this.EndTime.Value, out endTime);
+            entity.StartTime = string.IsNullOrEmpty(this.StartTime.Value) ? (DateTime?)null : startTime;
+            entity.EndTime = string.IsNullOrEmpty(this.EndTime.Value) ? (DateTime?)null : endTime;
             entity.ConstructionStatus = int.Parse(this.ConstructionStatus.SelectedValue);
             entity.Remark = this.Remark.Value;
             bool isSave = BizBase<CustomerBLL>.Instance.Save(entity);

@@ -25,17 +25,17 @@ namespace Archives.Website.Admin
         {
             List<Notice> ListData = null;
 
-            PagingParam pager = new PagingParam();
-            pager.PageIndex = this.pager.CurrentPageIndex;
-            pager.PageSize = this.pager.PageSize;
+            PagingParam paging = new PagingParam();
+            paging.PageIndex = this.pager.CurrentPageIndex;
+            paging.PageSize = this.pager.PageSize;
 
              Notice Search = new Notice();
              Search.CompanyId = CurOperator.CompanyId;
             Search.Status= (int)NoticeStatus.Normal ;
-            ListData = BizBase<NoticeBLL>.Instance.SearchList(Search, pager);
+            ListData = BizBase<NoticeBLL>.Instance.SearchList(Search, paging);
             this.rpDataItem.DataSource = ListData;
             this.rpDataItem.DataBind();
-            this.pager.RecordCount = pager.RecordCount;
+            this.pager.RecordCount = paging.RecordCount;
 
             return ListData;
         }

@@ -32,17 +32,17 @@ namespace Archives.Website.Admin
         {
             List<Operator> ListData = null;
 
-            PagingParam pager = new PagingParam();
-            pager.PageIndex = this.pager.CurrentPageIndex;
-            pager.PageSize = this.pager.PageSize;
+            PagingParam paging = new PagingParam();
+            paging.PageIndex = this.pager.CurrentPageIndex;
+            paging.PageSize = this.pager.PageSize;
 
             Operator Search = new Operator();
             Search.CompanyId = CurOperator.CompanyId;
             Search.Status = -1;
-            ListData = BizBase<OperatorBLL>.Instance.SearchList(Search, pager);
+            ListData = BizBase<OperatorBLL>.Instance.SearchList(Search, paging);
             this.rpDataItem.DataSource = ListData;
             this.rpDataItem.DataBind();
-            this.pager.RecordCount = pager.RecordCount;
+            this.pager.RecordCount = paging.RecordCount;
 
             return ListData;
         }

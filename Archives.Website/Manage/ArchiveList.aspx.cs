@@ -21,15 +21,15 @@ namespace Archives.Website.Manage
 
         private void LoadData()
         {
-            PagingParam pager = new PagingParam();
-            pager.PageIndex = this.pager.CurrentPageIndex;
-            pager.PageSize = this.pager.PageSize;
+            PagingParam paging = new PagingParam();
+            paging.PageIndex = this.pager.CurrentPageIndex;
+            paging.PageSize = this.pager.PageSize;
 
             Archive search = new Archive();
             search.IsDelete = (int)ArchiveStatus.No;
-            this.rpDataItem.DataSource = BizBase<ArchiveBLL>.Instance.SearchList(search, pager);
+            this.rpDataItem.DataSource = BizBase<ArchiveBLL>.Instance.SearchList(search, paging);
             this.rpDataItem.DataBind();
-            this.pager.RecordCount = pager.RecordCount;
+            this.pager.RecordCount = paging.RecordCount;
         }
 
         protected void pager_PageChanged(object sender, EventArgs e)

@@ -32,12 +32,12 @@ namespace Archives.Website.Manage
             CompanyEntity.Status = (int)CompanyStatus.Open;
             CompanyEntity.SoftwareVersion= int.Parse(this.SoftwareVersion.SelectedValue);
             CompanyEntity.TotalAmount = float.Parse(this.TotalAmount.Value);
-            DateTime reginTime = DateTime.Now;
+            DateTime registerTime = DateTime.Now;
             DateTime expiredTime = DateTime.Now;
-            if (!DateTime.TryParse(this.RegisterTime.Value, out reginTime))
-                reginTime = DateTime.Now;
+            if (!DateTime.TryParse(this.RegisterTime.Value, out registerTime))
+                registerTime = DateTime.Now;
             DateTime.TryParse(this.ExpiredTime.Value, out expiredTime);
-            CompanyEntity.RegisterTime=reginTime;
+            CompanyEntity.RegisterTime=registerTime;
             CompanyEntity.ExpiredTime= expiredTime;
             CompanyEntity.Domain = this.Domain.Value;
             CompanyEntity.IsOpenSMS = int.Parse(this.IsOpenSMS.SelectedValue);

@@ -21,15 +21,15 @@ namespace Archives.Website.Manage
 
         private void LoadData()
         {
-            PagingParam pager = new PagingParam();
-            pager.PageIndex = this.pager.CurrentPageIndex;
-            pager.PageSize = this.pager.PageSize;
+            PagingParam paging = new PagingParam();
+            paging.PageIndex = this.pager.CurrentPageIndex;
+            paging.PageSize = this.pager.PageSize;
 
               KnowledgeBase search = new KnowledgeBase();
               search.Status = (int)KnoeledgeStatus.Normal;
-              this.rpDataItem.DataSource = BizBase<KnowledgeBaseBLL>.Instance.SearchList(search, pager);
+              this.rpDataItem.DataSource = BizBase<KnowledgeBaseBLL>.Instance.SearchList(search, paging);
             this.rpDataItem.DataBind();
-            this.pager.RecordCount = pager.RecordCount;
+            this.pager.RecordCount = paging.RecordCount;
         }
 
         protected void pager_PageChanged(object sender, EventArgs e)

@@ -21,16 +21,16 @@ namespace Archives.Website.Manage
 
         private void LoadData()
         {
-            PagingParam pager = new PagingParam();
-            pager.PageIndex = this.pager.CurrentPageIndex;
-            pager.PageSize = this.pager.PageSize;
+            PagingParam paging = new PagingParam();
+            paging.PageIndex = this.pager.CurrentPageIndex;
+            paging.PageSize = this.pager.PageSize;
 
               Archives.Entity.News search = new Archives.Entity.News();
               search.Status = (int)NewsStatus.Normal;
               search.NewsType = -1;
-              this.rpDataItem.DataSource = BizBase<NewsBLL>.Instance.SearchList(search, pager);
+              this.rpDataItem.DataSource = BizBase<NewsBLL>.Instance.SearchList(search, paging);
             this.rpDataItem.DataBind();
-            this.pager.RecordCount = pager.RecordCount;
+            this.pager.RecordCount = paging.RecordCount;
         }
 
         protected void pager_PageChanged(object sender, EventArgs e)

@@ -21,16 +21,16 @@ namespace Archives.Website.Manage
 
         private void LoadData()
         {
-            PagingParam pager = new PagingParam();
-            pager.PageIndex = this.pager.CurrentPageIndex;
-            pager.PageSize = this.pager.PageSize;
+            PagingParam paging = new PagingParam();
+            paging.PageIndex = this.pager.CurrentPageIndex;
+            paging.PageSize = this.pager.PageSize;
 
             Archives.Entity.UserLog Search = new Archives.Entity.UserLog();
             Search.UserId = CurOperator.ID;
             Search.LogType = (int)UserLogType.Command;
-            this.rpDataItem.DataSource = BizBase<UserLogBLL>.Instance.SearchList(Search, pager);
+            this.rpDataItem.DataSource = BizBase<UserLogBLL>.Instance.SearchList(Search, paging);
             this.rpDataItem.DataBind();
-            this.pager.RecordCount = pager.RecordCount;
+            this.pager.RecordCount = paging.RecordCount;
         }
 
         protected void pager_PageChanged(object sender, EventArgs e)

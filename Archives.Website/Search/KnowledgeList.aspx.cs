@@ -21,17 +21,17 @@ namespace Archives.Website.Search
 
         private void LoadData()
         {
-            PagingParam pager = new PagingParam();
-            pager.PageIndex = this.pager.CurrentPageIndex;
-            pager.PageSize = this.pager.PageSize;
+            PagingParam paging = new PagingParam();
+            paging.PageIndex = this.pager.CurrentPageIndex;
+            paging.PageSize = this.pager.PageSize;
 
             KnowledgeBase search = new KnowledgeBase();
             search.PublishDate = DateTime.Now;
             search.Status= (int)KnoeledgeStatus.Normal;
 
-            this.rpDataItem.DataSource = BizBase<KnowledgeBaseBLL>.Instance.SearchList(search, pager);
+            this.rpDataItem.DataSource = BizBase<KnowledgeBaseBLL>.Instance.SearchList(search, paging);
             this.rpDataItem.DataBind();
-            this.pager.RecordCount = pager.RecordCount;
+            this.pager.RecordCount = paging.RecordCount;
         }
 
         protected void pager_PageChanged(object sender, EventArgs e)
